@@ -1,0 +1,30 @@
+using System;
+
+namespace ClassLibrary2
+{
+    /// <summary>
+    /// Clients hold a proxy, so all share this one instance's text and counter.
+    /// </summary>
+    public class VzdalenyObjekt : MarshalByRefObject
+    {
+        private string str = "";
+        private int pocitadlo = 0;
+
+        public VzdalenyObjekt()
+        {
+        }
+
+        public string Text
+        { get { return str; } }
+
+        public int Pocitadlo()
+        {
+            // The first call returns 1.
+            return pocitadlo = pocitadlo + 1;
+        }
+        public void Dopis(string s)
+        {
+            str = str + s;
+        }
+    }
+}
