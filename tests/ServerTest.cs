@@ -1,0 +1,33 @@
+using System;
+using System.Diagnostics;
+using ClassLibrary2;
+
+namespace tests
+{
+    internal class ServerTest
+    {
+        private static int Main()
+        {
+            Process server = Process.Start(new ProcessStartInfo(AppDomain.CurrentDomain.BaseDirectory + "server.exe")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true
+            });
+            bool started = server.StandardOutput.ReadLine() == "Server byl nastartován";
+            string url = "http://localhost:8997/VzdalenyObjekt";
+            VzdalenyObjekt first = (VzdalenyObjekt)Activator.GetObject(typeof(VzdalenyObjekt), url);
+            VzdalenyObjekt second = (VzdalenyObjekt)Activator.GetObject(typeof(VzdalenyObjekt), url);
+            bool counted = first.Pocitadlo() == 1 && second.Pocitadlo() == 2;
+            first.Dopis("a");
+            second.Dopis("b");
+            bool written = first.Text == "ab";
+            server.StandardInput.WriteLine();
+            bool stopped = server.StandardOutput.ReadLine() == "Server byl ukončen" && server.WaitForExit(9000);
+            bool[] checks = { started, counted, written, stopped };
+            int failed = Array.FindAll(checks, ok => !ok).Length;
+            Console.WriteLine((checks.Length - failed) + " passed, " + failed + " failed");
+            return failed;
+        }
+    }
+}
