@@ -22,12 +22,12 @@ namespace tests
             first.Dopis("a");
             second.Dopis("b");
             bool written = first.Text == "ab";
+            bool kept = first.GetLifetimeService() == null;
             server.StandardInput.WriteLine();
             bool stopped = server.StandardOutput.ReadLine() == "Server byl ukončen" && server.WaitForExit(9000);
-            bool[] checks = { started, counted, written, stopped };
-            int failed = Array.FindAll(checks, ok => !ok).Length;
-            Console.WriteLine((checks.Length - failed) + " passed, " + failed + " failed");
-            return failed;
+            bool[] checks = { started, counted, written, kept, stopped };
+            Console.WriteLine(string.Join(" ", checks));
+            return Array.IndexOf(checks, false) + 1;
         }
     }
 }

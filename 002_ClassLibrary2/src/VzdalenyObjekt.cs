@@ -14,6 +14,11 @@ namespace ClassLibrary2
         {
         }
 
+        public override object InitializeLifetimeService()
+        {
+            return null;
+        }
+
         public string Text
         { get { return str; } }
 
