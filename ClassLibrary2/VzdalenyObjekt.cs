@@ -7,7 +7,7 @@ namespace ClassLibrary2
     /// </summary>
     public class VzdalenyObjekt : MarshalByRefObject
     {
-        private string str = "";
+        private string text = "";
         private int pocitadlo = 0;
 
         public VzdalenyObjekt()
@@ -20,7 +20,7 @@ namespace ClassLibrary2
         }
 
         public string Text
-        { get { return str; } }
+        { get { return text; } }
 
         public int Pocitadlo()
         {
@@ -29,7 +29,7 @@ namespace ClassLibrary2
         }
         public void Dopis(string s)
         {
-            str = str + s;
+            text = text + s;
         }
     }
 }
